@@ -1,23 +1,14 @@
 using System;
-using System.Runtime.InteropServices;
 using ConceptComTimeSurvey;
 using Stubs;
 using WelraVan;
 
 static class Program
 {
-    // What the COM runtime does when a caller uses an event of a COM object: it creates the
-    // provider named by the event interface's ComEventInterfaceAttribute, with the object.
-    static TEvent Provider<TEvent>(object comObject)
-    {
-        var attribute = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(TEvent), typeof(ComEventInterfaceAttribute));
-        return (TEvent)Activator.CreateInstance(attribute.EventProvider, comObject);
-    }
-
     static void Main()
     {
         var quantity = new ComEventSource();
-        var qtyEvents = Provider<__cptTimeSurveyQty_Event>(quantity);
+        var qtyEvents = quantity.Events<__cptTimeSurveyQty_Event>();
         __cptTimeSurveyQty_ChangeRilRightEventHandler changeRilRight = () => Console.WriteLine("ChangeRilRight");
         qtyEvents.ChangeRilRight += changeRilRight;
         quantity.Raise<__cptTimeSurveyQty>(sink => sink.ChangeRilRight());
@@ -25,7 +16,7 @@ static class Program
         ((IDisposable)qtyEvents).Dispose();
 
         var dialogs = new ComEventSource();
-        var dialogEvents = Provider<__xnDialogs_Event>(dialogs);
+        var dialogEvents = dialogs.Events<__xnDialogs_Event>();
         __xnDialogs_WMCommandEventHandler wmCommand = (int hDlg, ref int wParam, ref int lParam) =>
         {
             Console.WriteLine($"WMCommand hDlg={hDlg} wParam={wParam} lParam={lParam}");
@@ -60,7 +51,7 @@ static class Program
         ((IDisposable)dialogEvents).Dispose();
 
         var timer = new ComEventSource();
-        var timerEvents = Provider<__xnTimer_Event>(timer);
+        var timerEvents = timer.Events<__xnTimer_Event>();
         __xnTimer_OnTimerEventHandler onTimer = () => Console.WriteLine("OnTimer");
         timerEvents.OnTimer += onTimer;
         timer.Raise<__xnTimer>(sink => sink.OnTimer());

@@ -34,6 +34,14 @@ namespace Stubs
 
         public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) => throw new NotImplementedException();
 
+        /// <summary>The COM runtime's part when a caller uses an event of this object: it creates the
+        /// provider that the event interface names in its ComEventInterfaceAttribute, with the object.</summary>
+        public TEvent Events<TEvent>()
+        {
+            var attribute = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(TEvent), typeof(ComEventInterfaceAttribute));
+            return (TEvent)Activator.CreateInstance(attribute.EventProvider, this);
+        }
+
         /// <summary>How many sinks of source interface T are advised.</summary>
         public int Advised<T>() => points.TryGetValue(typeof(T).GUID, out ConnectionPoint point) ? point.Sinks.Count : 0;
 

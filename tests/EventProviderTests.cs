@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.InteropServices;
 using ConceptComTimeSurvey;
 using Stubs;
 using WelraVan;
@@ -8,18 +7,11 @@ using Xunit;
 
 public class EventProviderTests
 {
-    // The provider reached as the COM runtime reaches it: through the event interface's attribute.
-    static TEvent Provider<TEvent>(object comObject)
-    {
-        var attribute = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(TEvent), typeof(ComEventInterfaceAttribute));
-        return (TEvent)Activator.CreateInstance(attribute.EventProvider, comObject);
-    }
-
     [Fact]
     public void ChangeRilRightRunsEveryHandler()
     {
         var quantity = new ComEventSource();
-        var events = Provider<__cptTimeSurveyQty_Event>(quantity);
+        var events = quantity.Events<__cptTimeSurveyQty_Event>();
         var ran = new List<string>();
         events.ChangeRilRight += () => ran.Add("first");
         events.ChangeRilRight += () => ran.Add("second");
@@ -33,7 +25,7 @@ public class EventProviderTests
     public void XnDialogsDeliversAllSevenEventsAndHandsBackRefValues()
     {
         var dialogs = new ComEventSource();
-        var events = Provider<__xnDialogs_Event>(dialogs);
+        var events = dialogs.Events<__xnDialogs_Event>();
         var ran = new List<string>();
         events.WMCommand += (int hDlg, ref int w, ref int l) => { ran.Add($"WMCommand {hDlg} {w} {l}"); w = 20; l = 30; };
         events.InitDialog += hDlg => ran.Add($"InitDialog {hDlg}");
@@ -61,7 +53,7 @@ public class EventProviderTests
     public void OnTimerRunsTheHandler()
     {
         var timer = new ComEventSource();
-        var events = Provider<__xnTimer_Event>(timer);
+        var events = timer.Events<__xnTimer_Event>();
         int ticks = 0;
         events.OnTimer += () => ticks++;
 
@@ -75,9 +67,9 @@ public class EventProviderTests
     public void RemoveTakesOffOnlyTheHandlerNamed()
     {
         var quantity = new ComEventSource();
-        var qtyEvents = Provider<__cptTimeSurveyQty_Event>(quantity);
+        var qtyEvents = quantity.Events<__cptTimeSurveyQty_Event>();
         var timer = new ComEventSource();
-        var timerEvents = Provider<__xnTimer_Event>(timer);
+        var timerEvents = timer.Events<__xnTimer_Event>();
         var ran = new List<string>();
         __cptTimeSurveyQty_ChangeRilRightEventHandler qtyKept = () => ran.Add("qty kept"), qtyRemoved = () => ran.Add("qty removed");
         __xnTimer_OnTimerEventHandler timerKept = () => ran.Add("timer kept"), timerRemoved = () => ran.Add("timer removed");
@@ -106,9 +98,9 @@ public class EventProviderTests
     public void RemovingTheLastHandlerReleasesTheConnectionPointAndALaterAddAdvisesAgain()
     {
         var quantity = new ComEventSource();
-        var qtyEvents = Provider<__cptTimeSurveyQty_Event>(quantity);
+        var qtyEvents = quantity.Events<__cptTimeSurveyQty_Event>();
         var timer = new ComEventSource();
-        var timerEvents = Provider<__xnTimer_Event>(timer);
+        var timerEvents = timer.Events<__xnTimer_Event>();
         int runs = 0;
         __cptTimeSurveyQty_ChangeRilRightEventHandler qtyHandler = () => runs++;
         __xnTimer_OnTimerEventHandler timerHandler = () => runs++;
@@ -131,11 +123,11 @@ public class EventProviderTests
     public void DisposeUnadvisesEverySinkStillHeld()
     {
         var quantity = new ComEventSource();
-        var qtyEvents = Provider<__cptTimeSurveyQty_Event>(quantity);
+        var qtyEvents = quantity.Events<__cptTimeSurveyQty_Event>();
         var dialogs = new ComEventSource();
-        var dialogEvents = Provider<__xnDialogs_Event>(dialogs);
+        var dialogEvents = dialogs.Events<__xnDialogs_Event>();
         var timer = new ComEventSource();
-        var timerEvents = Provider<__xnTimer_Event>(timer);
+        var timerEvents = timer.Events<__xnTimer_Event>();
         qtyEvents.ChangeRilRight += () => { };
         qtyEvents.ChangeRilRight += () => { };
         dialogEvents.InitDialog += hDlg => { };
