@@ -119,8 +119,8 @@ namespace ConceptComTimeSurvey
     }
 
     [Guid("87E5BEFC-9355-41F5-8DAB-F91DC7400BC3")]
-    [TypeLibType((short)4240)]
-    [InterfaceType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport]
     public interface __cptTimeSurveyQty
     {
@@ -132,7 +132,7 @@ namespace ConceptComTimeSurvey
     [ComVisible(false)]
     public delegate void __cptTimeSurveyQty_ChangeRilRightEventHandler();
 
-    [TypeLibType((short)4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [ComConversionLoss]
     [Guid("FAF239F4-46B4-4C8C-8F83-D8558E5C2255")]
     [ComImport]
@@ -286,7 +286,7 @@ namespace ConceptComTimeSurvey
             [In][Out][Optional][DefaultParameterValue(true)] ref bool bAddSpaces);
     }
 
-    [TypeLibType((short)4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("ED8DA807-4B9C-4584-A723-32E91C4BE170")]
     [ComImport]
     public interface _cptTimeSurveyDet
@@ -297,7 +297,7 @@ namespace ConceptComTimeSurvey
     }
 
     [Guid("3DA93104-475D-444C-B195-BC4B5508B644")]
-    [TypeLibType((short)4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface _cptTimeSurveyDets
     {
@@ -310,20 +310,20 @@ namespace ConceptComTimeSurvey
         void RestoreOriginalQuantities([In] bool bRestoreChildren = true);
     }
 
-    [TypeLibType((short)4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("2A915101-9867-41CB-9C3A-F7DA044AE95E")]
     [ComImport]
     public interface _cptTimeSurveyErrs : System.Collections.IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc((short)64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(-4)]
         [return:MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
 
     [Guid("456E9B37-3D54-4D0C-BB13-E9C7EC8C862B")]
-    [TypeLibType((short)4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface _cptTimeSurveyObj
     {
@@ -349,7 +349,7 @@ namespace ConceptComTimeSurvey
         void ResetSurveyID();
     }
 
-    [TypeLibType((short)4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("8F0032E0-9768-4BF9-83F6-A09248C30AA5")]
     [ComImport]
     public interface _cptTimeSurveyQty

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 namespace ConceptComTimeSurvey
 {
     [ComEventInterface(typeof(__cptTimeSurveyQty), typeof(__cptTimeSurveyQty_EventProvider))]
-    [TypeLibType((short)16)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public interface __cptTimeSurveyQty_Event
     {
