@@ -75,14 +75,14 @@ namespace ConceptComTimeSurvey
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tempI = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
                     int i = 0;
-                    if (0 < tempI)
+                    if (0 < count)
                     {
                         while (((__cptTimeSurveyQty_SinkHelper)m_aEventSinkHelpers[i]).m_ChangeRilRightDelegate == null || !((__cptTimeSurveyQty_SinkHelper)m_aEventSinkHelpers[i]).m_ChangeRilRightDelegate.Equals(value))
                         {
                             i++;
-                            if (i >= tempI)
+                            if (i >= count)
                             {
                                 return;
                             }
@@ -90,7 +90,7 @@ namespace ConceptComTimeSurvey
                         var sinkHelper = (__cptTimeSurveyQty_SinkHelper)m_aEventSinkHelpers[i];
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                        if (tempI == 1)
+                        if (count == 1)
                         {
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;

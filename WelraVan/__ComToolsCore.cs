@@ -59,18 +59,18 @@ namespace WelraVan
             m_DialogCloseDelegate = null;
         }
 
-        public void WMCommand(int a, ref int b, ref int c)
+        public void WMCommand(int hDlg, ref int wParam, ref int lParam)
         {
             if (this.m_WMCommandDelegate != null)
             {
-                this.m_WMCommandDelegate(a, ref b, ref c);
+                this.m_WMCommandDelegate(hDlg, ref wParam, ref lParam);
             }
         }
-        public void InitDialog(int a)
+        public void InitDialog(int hDlg)
         {
             if (this.m_InitDialogDelegate != null)
             {
-                this.m_InitDialogDelegate(a);
+                this.m_InitDialogDelegate(hDlg);
             }
         }
 
@@ -82,35 +82,35 @@ namespace WelraVan
             }
         }
 
-        public void FileChange(int a)
+        public void FileChange(int hDlg)
         {
             if (this.m_FileChangeDelegate != null)
             {
-                this.m_FileChangeDelegate(a);
+                this.m_FileChangeDelegate(hDlg);
             }
         }
 
-        public void FolderChange(int a)
+        public void FolderChange(int hDlg)
         {
             if (this.m_FolderChangeDelegate != null)
             {
-                this.m_FolderChangeDelegate(a);
+                this.m_FolderChangeDelegate(hDlg);
             }
         }
 
-        public void DialogOK(ref bool a)
+        public void DialogOK(ref bool bCancel)
         {
             if (this.m_DialogOKDelegate != null)
             {
-                this.m_DialogOKDelegate(ref a);
+                this.m_DialogOKDelegate(ref bCancel);
             }
         }
 
-        public void TypeChange(int a)
+        public void TypeChange(int hDlg)
         {
             if (this.m_TypeChangeDelegate != null)
             {
-                this.m_TypeChangeDelegate(a);
+                this.m_TypeChangeDelegate(hDlg);
             }
         }
     }
