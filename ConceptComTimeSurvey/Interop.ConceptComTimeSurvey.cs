@@ -39,10 +39,8 @@ namespace ConceptComTimeSurvey
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tConnectionPoint = null;
-            Guid gCP = new Guid("{87E5BEFC-9355-41F5-8DAB-F91DC7400BC3}");
-            m_ConnectionPointContainer.FindConnectionPoint(ref gCP, out tConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tConnectionPoint;
+            Guid gCP = typeof(__cptTimeSurveyQty).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref gCP, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -56,9 +54,7 @@ namespace ConceptComTimeSurvey
                     Init();
                 }
                 var eventSinkHelper = new __cptTimeSurveyQty_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
-                eventSinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_ChangeRilRightDelegate = value;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }

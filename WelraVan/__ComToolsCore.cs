@@ -122,10 +122,8 @@ namespace WelraVan
 
         private void Init()
         {
-            IConnectionPoint connectionPointRef = null;
-            Guid gUID = new Guid(new byte[] { 0xfb, 0x02, 0x2b, 0x54, 0xd0, 0xf4, 0x49, 0x43, 0xaa, 0xf7, 0x8c, 0x02, 0xe7, 0x83, 0x5e, 0xbf });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out connectionPointRef);
-            this.m_ConnectionPoint = connectionPointRef;
+            Guid gUID = typeof(__xnDialogs).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -139,9 +137,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper item = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_WMCommandDelegate = value;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -193,9 +189,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper item = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_InitDialogDelegate = value;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -247,9 +241,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper item = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_FileChangeDelegate = value;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -302,9 +294,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper item = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_FolderChangeDelegate = value;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -356,9 +346,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper item = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_DialogOKDelegate = value;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -409,9 +397,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper item = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_TypeChangeDelegate = value;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -464,9 +450,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper item = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_DialogCloseDelegate = value;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -547,10 +531,8 @@ namespace WelraVan
 
         private void Init()
         {
-            IConnectionPoint connectionPointRef = null;
-            Guid gUID = new Guid(new byte[] { 0x26, 0x1f, 0xea, 0xae, 0xd1, 0x12, 0xa7, 0x4f, 0xba, 0x12, 0x2a, 0x61, 0xab, 0x71, 0x0a, 0x54 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out connectionPointRef);
-            this.m_ConnectionPoint = connectionPointRef;
+            Guid gUID = typeof(__xnTimer).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -564,9 +546,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnTimer_SinkHelper item = new __xnTimer_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_OnTimerDelegate = value;
                 this.m_aEventSinkHelpers.Add(item);
             }
