@@ -17,7 +17,6 @@ namespace ConceptComTimeSurvey
             if (m_ChangeRilRightDelegate != null)
             {
                 m_ChangeRilRightDelegate();
-                return;
             }
         }
 

@@ -170,7 +170,6 @@ namespace WelraVan
                             }
                             break;
                         }
-                        continue;
                     }
                 }
             }
@@ -222,7 +221,6 @@ namespace WelraVan
                             }
                             break;
                         }
-                        continue;
                     }
                 }
             }
@@ -274,7 +272,6 @@ namespace WelraVan
                             }
                             break;
                         }
-                        continue;
                     }
                 }
             }
@@ -326,7 +323,6 @@ namespace WelraVan
                             }
                             break;
                         }
-                        continue;
                     }
                 }
             }
@@ -378,7 +374,6 @@ namespace WelraVan
                             }
                             break;
                         }
-                        continue;
                     }
                 }
             }
@@ -430,7 +425,6 @@ namespace WelraVan
                             }
                             break;
                         }
-                        continue;
                     }
                 }
             }
@@ -482,7 +476,6 @@ namespace WelraVan
                             }
                             break;
                         }
-                        continue;
                     }
                 }
             }
@@ -579,7 +572,6 @@ namespace WelraVan
                             }
                             break;
                         }
-                        continue;
                     }
                 }
             }
